@@ -275,6 +275,11 @@ namespace CommandQueueManager
         {
             ProgressData data = (ProgressData)e.UserState;
             ListViewItem item = listView1.Items[id_map[data.hidden_id]];
+            // Mono can deliver a report after a later one: a row's status never goes back in a run.
+            if (data.status < ((HiddenItem)item.Tag).status_id)
+            {
+                return;
+            }
             bool ended = data.status >= 2;
             ((HiddenItem)item.Tag).status_id = data.status;
             item.SubItems["progress"].Text = ended ? (data.status == 2 ? "Done" : data.progress) : "Running";
