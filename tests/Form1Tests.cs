@@ -72,10 +72,16 @@ namespace CommandQueueManager.Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Click("buttonRun");
             Assert.False(Find<Button>("buttonAdd").Enabled);
-            for (int i = 0; i < 1000 && !Find<Button>("buttonRun").Enabled; i++)
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < end)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
+                if (Find<Button>("buttonRun").Enabled && end > DateTime.Now.AddSeconds(0.3))
+                {
+                    // Mono can deliver a last report after the completion: pump a little longer.
+                    end = DateTime.Now.AddSeconds(0.3);
+                }
             }
             Assert.True(Find<Button>("buttonAdd").Enabled);
         }
