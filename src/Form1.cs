@@ -253,7 +253,15 @@ namespace CommandQueueManager
                         process.Start();
                         DateTime start = DateTime.Now;
                         int pid = process.Id;
-                        process.PriorityClass = info.pri;
+                        try
+                        {
+                            process.PriorityClass = info.pri;
+                        }
+                        catch (Exception ex) when (ex is InvalidOperationException || ex is Win32Exception)
+                        {
+                            // The command has already exited, or this user may not raise its
+                            // priority (High on Linux): it runs on, and is waited for, as it is.
+                        }
                         worker.ReportProgress(0, new ProgressData(info.hidden_id, start, pid));
                         while (!process.WaitForExit(1000))
                         {
