@@ -220,7 +220,7 @@ namespace CommandQueueManager
                             cmd.Prepare();
                             cmd.ExecuteNonQuery();
                             // Seeds one category with an empty name at order 0.
-                            cmd.CommandText = update_category;
+                            cmd.CommandText = insert_category;
                             cmd.Parameters.Add(new SQLiteParameter("@name", ""));
                             cmd.Parameters.Add(new SQLiteParameter("@order_id", "0"));
                             cmd.Prepare();
@@ -263,7 +263,7 @@ namespace CommandQueueManager
                         cmd.CommandText = delete_category;
                         cmd.Prepare();
                         cmd.ExecuteNonQuery();
-                        cmd.CommandText = update_category;
+                        cmd.CommandText = insert_category;
                         int i = 0;
                         foreach (var item in items)
                         {
@@ -517,7 +517,7 @@ namespace CommandQueueManager
         private static string create_queue = "CREATE TABLE \"queue\" (\"id\" INTEGER NOT NULL UNIQUE,\"name\" TEXT NOT NULL,\"cmd\" TEXT NOT NULL,\"arg\" TEXT NOT NULL,\"path\" TEXT NOT NULL,\"pri\" INTEGER NOT NULL,\"level\" INTEGER NOT NULL,\"window\" INTEGER NOT NULL,\"category\" TEXT,\"desc\" TEXT,\"status_id\" INTEGER NOT NULL,\"progress\" TEXT,\"elapsed\" TEXT,\"time_start\" TEXT,\"time_end\" TEXT,\"pid\" TEXT,\"order_id\" INTEGER NOT NULL,\"created\" TEXT NOT NULL,\"hidden\" INTEGER NOT NULL DEFAULT 0,PRIMARY KEY(\"id\" AUTOINCREMENT))";
         private static string select_category = "select id, name, order_id from category order by order_id";
         private static string delete_category = "delete from category";
-        private static string update_category = "insert into category (name, order_id) values (@name, @order_id)";
+        private static string insert_category = "insert into category (name, order_id) values (@name, @order_id)";
         private static string select_queue = "select id, name, cmd, arg, path, pri, level, window, category, desc, status_id, progress, elapsed, time_start, time_end, pid, order_id from queue where hidden = 0 order by order_id";
         private static string insert_queue = "insert into queue (name, cmd, arg, path, pri, level, window, category, desc, status_id, progress, elapsed, time_start, time_end, pid, order_id, created, hidden) values (@name, @cmd, @arg, @path, @pri, @level, @window, @category, @desc, @status_id, @progress, @elapsed, @time_start, @time_end, @pid, @order_id, @created, @hidden)";
         private static string get_last_insert = "select last_insert_rowid()";
