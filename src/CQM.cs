@@ -294,14 +294,14 @@ namespace CommandQueueManager
         /// Runs any statement text and returns the full result set as a DataTable that stays usable
         /// after the connection closes.
         /// </summary>
-        public static DataTable ExecuteSQLRead(string queue)
+        public static DataTable ExecuteSQLRead(string sql)
         {
             using (SQLiteConnection conn = new SQLiteConnection(db_path))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = conn.CreateCommand())
                 {
-                    cmd.CommandText = queue;
+                    cmd.CommandText = sql;
                     SQLiteDataAdapter adp = new SQLiteDataAdapter(cmd);
                     DataTable dt = new DataTable();
                     adp.Fill(dt);
