@@ -205,7 +205,7 @@ namespace CommandQueueManager
             {
                 SQLiteConnection.CreateFile(db_filename);
 
-                using (SQLiteConnection conn = new SQLiteConnection(db_path))
+                using (SQLiteConnection conn = new SQLiteConnection(connection_string))
                 {
                     conn.Open();
                     using (SQLiteCommand cmd = conn.CreateCommand())
@@ -252,7 +252,7 @@ namespace CommandQueueManager
         /// </summary>
         public static bool UpdateCategory(ListBox.ObjectCollection items)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(db_path))
+            using (SQLiteConnection conn = new SQLiteConnection(connection_string))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = conn.CreateCommand())
@@ -296,7 +296,7 @@ namespace CommandQueueManager
         /// </summary>
         public static DataTable ExecuteSQLRead(string sql)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(db_path))
+            using (SQLiteConnection conn = new SQLiteConnection(connection_string))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = conn.CreateCommand())
@@ -334,7 +334,7 @@ namespace CommandQueueManager
         {
             int _id = -1;
 
-            using (SQLiteConnection conn = new SQLiteConnection(db_path))
+            using (SQLiteConnection conn = new SQLiteConnection(connection_string))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = conn.CreateCommand())
@@ -403,7 +403,7 @@ namespace CommandQueueManager
         /// </summary>
         public static bool DeleteQueue(List<int> delete_list, Dictionary<int, int> update_list)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(db_path))
+            using (SQLiteConnection conn = new SQLiteConnection(connection_string))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = conn.CreateCommand())
@@ -448,7 +448,7 @@ namespace CommandQueueManager
         /// </summary>
         public static bool ResetQueue(List<int> reset_list)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(db_path))
+            using (SQLiteConnection conn = new SQLiteConnection(connection_string))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = conn.CreateCommand())
@@ -478,7 +478,7 @@ namespace CommandQueueManager
         /// </summary>
         public static bool UpdateQueueOrder(Dictionary<int, int> update_list)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(db_path))
+            using (SQLiteConnection conn = new SQLiteConnection(connection_string))
             {
                 conn.Open();
                 using (SQLiteCommand cmd = conn.CreateCommand())
@@ -508,7 +508,7 @@ namespace CommandQueueManager
         /// A relative name, so the file is resolved against the process's current directory.
         /// </summary>
         private static string db_filename = "cqmdb.sqlite";
-        private static string db_path = "Data Source = " + db_filename;
+        private static string connection_string = "Data Source = " + db_filename;
         private static string create_category = "CREATE TABLE \"category\" (\"id\" INTEGER NOT NULL UNIQUE,\"name\" TEXT NOT NULL,\"order_id\" INTEGER NOT NULL,PRIMARY KEY(\"id\" AUTOINCREMENT))";
         /// <summary>
         /// order_id fixes the display and run order. Rows with hidden not 0 are kept in the table
