@@ -201,7 +201,7 @@ namespace CommandQueueManager
         public static bool CreateDbFile()
         {
 
-            if (!(File.Exists(db_filename)))
+            if (!File.Exists(db_filename))
             {
                 SQLiteConnection.CreateFile(db_filename);
 
@@ -419,8 +419,7 @@ namespace CommandQueueManager
                         {
                             val_list += ", " + item;
                         }
-                        string sql = delete_queue.Replace("%%val%%", val_list);
-                        cmd.CommandText = sql;
+                        cmd.CommandText = delete_queue.Replace("%%val%%", val_list);
                         cmd.Prepare();
                         cmd.ExecuteNonQuery();
 
