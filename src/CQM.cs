@@ -101,17 +101,18 @@ namespace CommandQueueManager
         public int level;
         public bool no_window;
         /// <summary>
-        /// The item's Tag must be a HiddenItem, or the casts below throw.
+        /// The item's Tag must be a HiddenItem, or the cast below throws.
         /// </summary>
         public CommandInfo(ListViewItem item)
         {
-            hidden_id = ((HiddenItem)item.Tag).id;
-            cmd = ((HiddenItem)item.Tag).cmd;
-            arg = ((HiddenItem)item.Tag).arg;
-            path = ((HiddenItem)item.Tag).path;
+            HiddenItem hidden = (HiddenItem)item.Tag;
+            hidden_id = hidden.id;
+            cmd = hidden.cmd;
+            arg = hidden.arg;
+            path = hidden.path;
             // Stored priority codes: 0 is Normal, 1 is High and 2 is Idle. Any other code leaves
             // pri at the enum's default value.
-            switch (((HiddenItem)item.Tag).pri)
+            switch (hidden.pri)
             {
                 case 0:
                     pri = ProcessPriorityClass.Normal;
@@ -123,10 +124,10 @@ namespace CommandQueueManager
                     pri = ProcessPriorityClass.Idle;
                     break;
             }
-            level = ((HiddenItem)item.Tag).level;
+            level = hidden.level;
             // A stored window of 0 means run without a window and 1 means show one. Any other
             // value leaves no_window false.
-            switch (((HiddenItem)item.Tag).window)
+            switch (hidden.window)
             {
                 case 0:
                     no_window = true;
@@ -333,6 +334,7 @@ namespace CommandQueueManager
         private static int ExecuteSQL(ListViewItem item, int new_line, bool is_insert)
         {
             int _id = -1;
+            HiddenItem hidden = (HiddenItem)item.Tag;
 
             using (SQLiteConnection conn = new SQLiteConnection(connection_string))
             {
@@ -341,15 +343,15 @@ namespace CommandQueueManager
                 {
                     cmd.CommandText = is_insert? insert_queue : update_queue;
                     cmd.Parameters.Add(new SQLiteParameter("@name", item.SubItems["name"].Text));
-                    cmd.Parameters.Add(new SQLiteParameter("@cmd", ((HiddenItem)item.Tag).cmd));
-                    cmd.Parameters.Add(new SQLiteParameter("@arg", ((HiddenItem)item.Tag).arg));
-                    cmd.Parameters.Add(new SQLiteParameter("@path", ((HiddenItem)item.Tag).path));
-                    cmd.Parameters.Add(new SQLiteParameter("@pri", ((HiddenItem)item.Tag).pri));
-                    cmd.Parameters.Add(new SQLiteParameter("@level", ((HiddenItem)item.Tag).level));
-                    cmd.Parameters.Add(new SQLiteParameter("@window", ((HiddenItem)item.Tag).window));
+                    cmd.Parameters.Add(new SQLiteParameter("@cmd", hidden.cmd));
+                    cmd.Parameters.Add(new SQLiteParameter("@arg", hidden.arg));
+                    cmd.Parameters.Add(new SQLiteParameter("@path", hidden.path));
+                    cmd.Parameters.Add(new SQLiteParameter("@pri", hidden.pri));
+                    cmd.Parameters.Add(new SQLiteParameter("@level", hidden.level));
+                    cmd.Parameters.Add(new SQLiteParameter("@window", hidden.window));
                     cmd.Parameters.Add(new SQLiteParameter("@category", item.SubItems["category"].Text));
-                    cmd.Parameters.Add(new SQLiteParameter("@desc", ((HiddenItem)item.Tag).desc));
-                    cmd.Parameters.Add(new SQLiteParameter("@status_id", ((HiddenItem)item.Tag).status_id));
+                    cmd.Parameters.Add(new SQLiteParameter("@desc", hidden.desc));
+                    cmd.Parameters.Add(new SQLiteParameter("@status_id", hidden.status_id));
                     cmd.Parameters.Add(new SQLiteParameter("@progress", item.SubItems["progress"].Text));
                     cmd.Parameters.Add(new SQLiteParameter("@elapsed", item.SubItems["elapsed"].Text));
                     cmd.Parameters.Add(new SQLiteParameter("@time_start", item.SubItems["time_start"].Text));
@@ -366,7 +368,7 @@ namespace CommandQueueManager
                     }
                     else
                     {
-                        cmd.Parameters.Add(new SQLiteParameter("@id", ((HiddenItem)item.Tag).id));
+                        cmd.Parameters.Add(new SQLiteParameter("@id", hidden.id));
                     }
 
                     cmd.Prepare();
@@ -388,7 +390,7 @@ namespace CommandQueueManager
                     else
                     {
                         // An update returns the id it was given, even when no row matched it.
-                        _id = ((HiddenItem)item.Tag).id;
+                        _id = hidden.id;
                     }
                     cmd.Dispose();
                     conn.Close();

@@ -179,8 +179,9 @@ namespace CommandQueueManager
             List<int> reset_list = new List<int>();
             foreach (ListViewItem item in listView1.SelectedItems)
             {
-                ((HiddenItem)item.Tag).status_id = 0;
-                reset_list.Add(((HiddenItem)item.Tag).id);
+                HiddenItem hidden = (HiddenItem)item.Tag;
+                hidden.status_id = 0;
+                reset_list.Add(hidden.id);
             }
             MySQLite.ResetQueue(reset_list);
         }
@@ -283,13 +284,14 @@ namespace CommandQueueManager
         {
             ProgressData data = (ProgressData)e.UserState;
             ListViewItem item = listView1.Items[id_map[data.hidden_id]];
+            HiddenItem hidden = (HiddenItem)item.Tag;
             // Mono can deliver a report after a later one: a row's status never goes back in a run.
-            if (data.status < ((HiddenItem)item.Tag).status_id)
+            if (data.status < hidden.status_id)
             {
                 return;
             }
             bool ended = data.status >= 2;
-            ((HiddenItem)item.Tag).status_id = data.status;
+            hidden.status_id = data.status;
             item.SubItems["progress"].Text = ended ? (data.status == 2 ? "Done" : data.progress) : "Running";
             item.SubItems["elapsed"].Text = (ended ? data.time_end - data.time_start : data.elapsed).ToString(@"hh\:mm\:ss");
             item.SubItems["time_start"].Text = data.time_start.ToString(time_format);
